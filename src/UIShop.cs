@@ -1,0 +1,94 @@
+using UnityEngine;
+
+public class UIShop : UIBase
+{
+
+    private ActionData currentData;
+    public ActionData fatherData;
+    public ActionData motherData;
+    public ActionData wifeData;
+    public ActionData selfData;
+
+    private bool faterState = true;
+    private bool motherState = true;
+    private bool wifeState = true;
+    private bool selfState = true;
+
+    public GameObject mainRoot;
+    public GameObject carRoot;
+    public GameObject fatherRoot;
+    public GameObject motherRoot;
+    public GameObject wifeRoot;
+    public GameObject selfRoot;
+
+
+    public void Show(ActionData data)
+    {
+        // Once all four items are bought the shop will not open again.
+        if (faterState == false && motherState == false && wifeState == false && selfState == false)
+        {
+            UIManager.uiManager.uiPrompt.Show("购物车已清空。");
+            return;
+        }
+        Show();
+        currentData = data;
+        // Each opening resets to the main list with the cart hidden and shows only unbought items.
+        mainRoot.SetActive(true);
+        carRoot.SetActive(false);
+        fatherRoot.SetActive(faterState);
+        motherRoot.SetActive(motherState);
+        wifeRoot.SetActive(wifeState);
+        selfRoot.SetActive(selfState);
+    }
+    public void OpenShopCar()
+    {
+        mainRoot.SetActive(false);
+        carRoot.SetActive(true);
+    }
+
+    public void BuySuccess(ActionData data)
+    {
+        UIManager.uiManager.uiHome.AddData(data);
+        UIManager.uiManager.uiHome.CostData(data);
+        UIManager.uiManager.uiPrompt.Show(data.success);
+        UIManager.uiManager.uiShop.Hide();
+        UIManager.uiManager.uiComputer.Hide();
+    }
+    public void DoBuy(ActionData data)
+    {
+        if (UIManager.uiManager.uiHome.IfContinue(data))
+        {
+            BuySuccess(data);
+        }
+        else
+        {
+            UIManager.uiManager.uiPrompt.Show(data.field);
+        }
+     }
+
+    public void BuySelf()
+    {
+        // The item is marked bought before the funds check, so a failed purchase still removes it
+        // from the shop.
+        selfState = false;
+        DoBuy(selfData);
+    }
+    
+    public void BuyFather()
+    {
+        faterState = false;
+        DoBuy(fatherData);
+    }
+
+    public void BuyMother()
+    {
+        motherState = false;
+        DoBuy(motherData);
+    }
+
+    public void BuyWife()
+    {
+        wifeState = false;
+        DoBuy(wifeData);
+    }
+}
