@@ -94,7 +94,18 @@ public class UIHome : UIBase
         }
     }
 
-    public void RefreshUI() { }
+    public override void OnShow()
+    {
+        base.OnShow();
+        RefreshUI();
+    }
+
+    public void RefreshUI()
+    {
+        powerTxt.text = GameManager.gm.power.ToString();
+        goldTxt.text = GameManager.gm.gold.ToString();
+        dayTxt.text = GameManager.gm.totalDay.ToString();
+    }
 
     public void OpenComputer()
     {

@@ -26,6 +26,7 @@ public class GameTests
         ui.uiStart.OnClickStart();
         Assert.True(Active(ui.uiHome));
         Assert.False(Active(ui.uiStart));
+        Assert.Equal(("100", "50", "30"), (ui.uiHome.powerTxt.text, ui.uiHome.goldTxt.text, ui.uiHome.dayTxt.text));
     }
 
     [Fact]
