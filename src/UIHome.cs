@@ -113,7 +113,7 @@ public class UIHome : UIBase
     }
     public void OpenPhone()
     {
-
+        UIManager.uiManager.uiPhone.Show(callData);
     }
 
     public void DoCall()

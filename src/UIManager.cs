@@ -12,6 +12,7 @@ public class UIManager : MonoBehaviour
     public UIComputer uiComputer;
     public UIShop uiShop;
     public UIPick uiPick;
+    public UIPhone uiPhone;
 
     void Awake()
     {

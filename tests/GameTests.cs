@@ -115,6 +115,22 @@ public class GameTests
         Assert.True(Active(ui.uiEnd));
     }
 
+    [Fact]
+    public void PhoneCallsHome()
+    {
+        ui.uiStart.OnClickStart();
+        ui.uiHome.OpenPhone();
+        Assert.True(Active(ui.uiPhone));
+        ui.uiHome.DoCall();
+        Assert.Equal((5, 40), (gm.heart, gm.gold));
+        AssertPrompt("成功");
+
+        gm.gold = 9;
+        ui.uiHome.DoCall();
+        Assert.Equal((5, 9), (gm.heart, gm.gold));
+        AssertPrompt("失败");
+    }
+
     [Theory]
     [InlineData(19, 0)]
     [InlineData(20, 1)]
