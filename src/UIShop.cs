@@ -54,41 +54,39 @@ public class UIShop : UIBase
         UIManager.uiManager.uiShop.Hide();
         UIManager.uiManager.uiComputer.Hide();
     }
-    public void DoBuy(ActionData data)
+    public bool DoBuy(ActionData data)
     {
         if (UIManager.uiManager.uiHome.IfContinue(data))
         {
             BuySuccess(data);
+            return true;
         }
         else
         {
             UIManager.uiManager.uiPrompt.Show(data.field);
+            return false;
         }
      }
 
     public void BuySelf()
     {
-        // The item is marked bought before the funds check, so a failed purchase still removes it
-        // from the shop.
-        selfState = false;
-        DoBuy(selfData);
+        // The item is marked bought only when its purchase succeeds, so a failed one keeps it in the
+        // shop.
+        if (DoBuy(selfData)) selfState = false;
     }
     
     public void BuyFather()
     {
-        faterState = false;
-        DoBuy(fatherData);
+        if (DoBuy(fatherData)) faterState = false;
     }
 
     public void BuyMother()
     {
-        motherState = false;
-        DoBuy(motherData);
+        if (DoBuy(motherData)) motherState = false;
     }
 
     public void BuyWife()
     {
-        wifeState = false;
-        DoBuy(wifeData);
+        if (DoBuy(wifeData)) wifeState = false;
     }
 }

@@ -84,6 +84,16 @@ public class GameTests
     }
 
     [Fact]
+    public void UnaffordableGiftStaysInShop()
+    {
+        ui.uiComputer.DoShop();
+        ui.uiShop.BuyFather();
+        AssertPrompt("失败");
+        ui.uiComputer.DoShop();
+        Assert.True(ui.uiShop.fatherRoot.activeSelf);
+    }
+
+    [Fact]
     public void TicketIsBoughtOnce()
     {
         gm.gold = 300;
