@@ -9,7 +9,7 @@ public class UIShop : UIBase
     public ActionData wifeData;
     public ActionData selfData;
 
-    private bool faterState = true;
+    private bool fatherState = true;
     private bool motherState = true;
     private bool wifeState = true;
     private bool selfState = true;
@@ -25,7 +25,7 @@ public class UIShop : UIBase
     public void Show(ActionData data)
     {
         // Once all four items are bought the shop will not open again.
-        if (faterState == false && motherState == false && wifeState == false && selfState == false)
+        if (fatherState == false && motherState == false && wifeState == false && selfState == false)
         {
             UIManager.uiManager.uiPrompt.Show("购物车已清空。");
             return;
@@ -35,7 +35,7 @@ public class UIShop : UIBase
         // Each opening resets to the main list with the cart hidden and shows only unbought items.
         mainRoot.SetActive(true);
         carRoot.SetActive(false);
-        fatherRoot.SetActive(faterState);
+        fatherRoot.SetActive(fatherState);
         motherRoot.SetActive(motherState);
         wifeRoot.SetActive(wifeState);
         selfRoot.SetActive(selfState);
@@ -77,7 +77,7 @@ public class UIShop : UIBase
     
     public void BuyFather()
     {
-        if (DoBuy(fatherData)) faterState = false;
+        if (DoBuy(fatherData)) fatherState = false;
     }
 
     public void BuyMother()
